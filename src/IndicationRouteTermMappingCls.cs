@@ -369,9 +369,7 @@ namespace Icon.DesignerFunctions
                         }
                         else if (termCodeReturnValue == TermCodePartlyMatch)
                         {
-                            // Case-only term differences here return 36, so 35 is never returned
-                            // by this method.
-                            returnValue = 36;
+                            returnValue = 35;
                         }
                         else
                         {

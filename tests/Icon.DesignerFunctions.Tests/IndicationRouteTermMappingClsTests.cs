@@ -14,6 +14,8 @@ namespace Icon.DesignerFunctions.Tests
         [Theory]
         // Empty term map: term DoesNotMatch.
         [InlineData("Aspirin", "Headache", "Oral", "", "Headache", "Oral", "", "", 34)]
+        // Term differs in case only while indication and route match.
+        [InlineData("Aspirin", "Headache", "Oral", "ASPIRIN", "Headache", "Oral", "", "", 35)]
         // Term differs in case only, plain indication against another map, no route but a map.
         [InlineData("Aspirin", "Headache", "", "ASPIRIN", "Fever", "Oral", "", "", 14)]
         // Adverse event in any case checked against the AE term: indication PartlyMatch, counted downward.
