@@ -1,6 +1,5 @@
 using System;
 
-using Designer = PhaseForward.Designer.Shared;
 using PhaseForward.Designer.Shared.Functions;
 
 namespace Icon.DesignerFunctions
